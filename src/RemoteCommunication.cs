@@ -4,6 +4,7 @@ using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Configuration;
 
 using System.Runtime.InteropServices;
 using DaldaNex.models;
@@ -17,9 +18,9 @@ namespace DaldaNex
     class RemoteCommunication
     {
 
-       protected static string baseURL = "http://orders.example/vpda/remote_rendeles.php?";
+       protected static string baseURL = ConfigurationManager.AppSettings["baseURL"] ?? "http://orders.example/vpda/remote_rendeles.php?";
 
-       public static string s3dbFilePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase) + "\\napi_rendelo_db.s3db";
+       public static string s3dbFilePath = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\napi_rendelo_db.s3db";
 
         [DllImport("iphlpapi.dll", CharSet = CharSet.Ansi, SetLastError = true)]
         public static extern int GetAdaptersInfo(byte[] info, ref uint size);
