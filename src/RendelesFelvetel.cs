@@ -69,7 +69,9 @@ namespace DaldaNex
         }
 
         private void OnTimerElapsed(Object state) {
-            MessageBox.Show("Az azonosítás sikertelen", "Figyelmeztetés");
+            // Shown on the form's thread: a message box on this timer thread would leave the
+            // thread pool a message loop of its own, which blocks later web requests under Mono.
+            BeginInvoke(new MethodInvoker(delegate { MessageBox.Show("Az azonosítás sikertelen", "Figyelmeztetés"); }));
             _timeoutTimer.Dispose();
             _timeoutTimer = null;
         }

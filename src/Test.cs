@@ -101,7 +101,7 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
 
 
                 // release WLAN memory space
-                RemoteCommunication.myWlan.Dispose();
+                myWlan.Dispose();
             }
             catch (Exception ex0)
             {
@@ -109,7 +109,7 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
             }
 
             // release WLAN memory space
-            RemoteCommunication.myWlan.Dispose();
+            myWlan.Dispose();
             return myWlan.Adapters[0].NDIS.BSSID.BSSID;
         }
 

@@ -21,6 +21,7 @@ namespace DaldaNex.Server
     public class RendelesServer
     {
         private readonly HttpListener listener = new HttpListener();
+        private volatile bool leallitva;
         private readonly Dictionary<string, List<object>> eszkozok = new Dictionary<string, List<object>>(StringComparer.OrdinalIgnoreCase);
         public readonly string torzsFajl, rendelesFajl;
 
@@ -57,7 +58,7 @@ namespace DaldaNex.Server
                     while (true)
                         kiszolgal(listener.GetContext());
                 }
-                catch (Exception) when (!listener.IsListening)
+                catch (Exception) when (leallitva)
                 {
                 }
             }) { IsBackground = true }.Start();
@@ -65,6 +66,7 @@ namespace DaldaNex.Server
 
         public void Stop()
         {
+            leallitva = true;
             listener.Close();
         }
 
