@@ -27,6 +27,7 @@ namespace Tests
         static Kornyezet()
         {
             Console.SetIn(new SzkennerBemenet());
+            AppDomain.CurrentDomain.DomainUnload += delegate { Szkenner.CompleteAdding(); };
         }
 
         protected Kornyezet(bool regisztralt = true)
@@ -47,9 +48,13 @@ namespace Tests
 
         private class SzkennerBemenet : TextReader
         {
+            /// <summary>
+            /// null, the end of the input, once the tests are over.
+            /// </summary>
             public override string ReadLine()
             {
-                return Szkenner.Take();
+                string sor;
+                return Szkenner.TryTake(out sor, Timeout.Infinite) ? sor : null;
             }
         }
 

@@ -78,6 +78,7 @@ namespace DaldaNex.Server
                 valasz = File.ReadAllBytes(torzsFajl);
             else
                 valasz = Encoding.UTF8.GetBytes(szoveg(q, context.Request));
+            context.Response.KeepAlive = false;
             context.Response.ContentLength64 = valasz.Length;
             context.Response.OutputStream.Write(valasz, 0, valasz.Length);
             context.Response.Close();
