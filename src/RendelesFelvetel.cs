@@ -69,8 +69,9 @@ namespace DaldaNex
         }
 
         private void OnTimerElapsed(Object state) {
-            // Shown on the form's thread: a message box on this timer thread would leave the
-            // thread pool a message loop of its own, which blocks later web requests under Mono.
+            // Shown on the form's thread: under Mono a message box on this pool thread leaves the
+            // thread with a Windows Forms synchronization context, and later web requests that
+            // continue on it hang until their timeout.
             BeginInvoke(new MethodInvoker(delegate { MessageBox.Show("Az azonosítás sikertelen", "Figyelmeztetés"); }));
             _timeoutTimer.Dispose();
             _timeoutTimer = null;
