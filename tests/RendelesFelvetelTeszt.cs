@@ -91,8 +91,6 @@ namespace Tests
             Mezo("vonalkodTextBox").Text = "123";
             Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => Billentyu(Mezo("vonalkodTextBox"), Keys.Enter), vart: 1));
             Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => Szkenner.Add(""), vart: 1));
-            System.Threading.Thread.Sleep(500);
-            System.IO.File.WriteAllText("/tmp/dbg.txt", string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + f.Visible)) + " workers:" + System.Diagnostics.Process.GetCurrentProcess().Threads.Count);
             Mezo("vonalkodTextBox").Text = "";
             Assert.Equal(new[] { "Nem írtál be vonalkódot!" }, Dobozok(() => Billentyu(Mezo("vonalkodTextBox"), Keys.Enter)));
             Assert.Equal(new[] { "Kérem töltse ki a mennyiség mezőt!" }, Dobozok(() => Mennyiseg("")));
