@@ -301,6 +301,7 @@ namespace DaldaNex
                         if (hresp != null)
                             hresp.Close();
                         MessageBox.Show("Hiba a lekérdezés létrehozása közben! => " + e.Message);
+                        return;
                     }
                     if (System.IO.File.Exists("temp.db"))
                     {
@@ -336,6 +337,7 @@ namespace DaldaNex
                         if (hresp != null)
                             hresp.Close();
                         MessageBox.Show("Hiba az ideiglenes fájl irása közben! => " + e.Message);
+                        return;
                     }
 
                     try

@@ -72,9 +72,13 @@ namespace DaldaNex
             // Shown on the form's thread: under Mono a message box on this pool thread leaves the
             // thread with a Windows Forms synchronization context, and later web requests that
             // continue on it hang until their timeout.
+            // The timer is taken from the field once, so after several failed reads within 200 ms
+            // or a close only one warning is shown and no callback finds the field empty.
+            System.Threading.Timer timer = Interlocked.Exchange(ref _timeoutTimer, null);
+            if (timer == null)
+                return;
             BeginInvoke(new MethodInvoker(delegate { MessageBox.Show("Az azonosítás sikertelen", "Figyelmeztetés"); }));
-            _timeoutTimer.Dispose();
-            _timeoutTimer = null;
+            timer.Dispose();
         }
 
         private void barcode21_OnScan(ScanDataCollection scanDataCollection)
@@ -108,10 +112,11 @@ namespace DaldaNex
             SQLiteDataReader reader = SQLiteDatabase.getInstance().ExecuteReader(stmt, dict);
 
             // For an unknown code, the earlier product's labels stay on screen and a one-shot
-            // warning is shown after 200 ms.
+            // warning is shown after 200 ms. No code is kept, so a quantity typed then saves nothing.
             if (!reader.HasRows)
             {
                 reader.Close();
+                this.currentVonalkod = "";
                 _timeoutTimer = new System.Threading.Timer(new TimerCallback(OnTimerElapsed), null, 200, Timeout.Infinite);
                 return;
             }
@@ -178,7 +183,7 @@ namespace DaldaNex
                 {
                     MessageBox.Show("Kérem töltse ki a mennyiség mezőt!");
                 }
-                else
+                else if (this.currentVonalkod != "")
                 {
                 // The typed quantity is multiplied by the szorzo of the scanned EAN row, and the
                 // product is what gets stored and shown. For example, 3 typed with a szorzo of 12

@@ -63,7 +63,7 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
                 // The ID depends on the application data passed in, so changing "DaldaNex" yields
                 // a different ID.
                 byte[] temp = Test.GetDeviceID("DaldaNex");
-                MessageBox.Show("GetDeviceID=>"+System.Text.Encoding.UTF8.GetString(temp, 0, temp.Length));
+                MessageBox.Show("GetDeviceID=>"+BitConverter.ToString(temp));
 
             }
             catch (Exception ex)
@@ -95,6 +95,7 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
                 if (myAdapter == null)
                 {
                     MessageBox.Show("Nem sikerült a mac address-t megállapítani!");
+                    myWlan.Dispose();
                     return "";
                 }
 

@@ -90,7 +90,7 @@ namespace Tests
             Megnyit();
             Mezo("vonalkodTextBox").Text = "123";
             Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => Billentyu(Mezo("vonalkodTextBox"), Keys.Enter), vart: 1));
-            Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => Szkenner.Add(""), vart: 1));
+            Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => { for (int i = 0; i < 4; i++) Szkenner.Add(""); }, vart: 1));
             Mezo("vonalkodTextBox").Text = "";
             Assert.Equal(new[] { "Nem írtál be vonalkódot!" }, Dobozok(() => Billentyu(Mezo("vonalkodTextBox"), Keys.Enter)));
             Assert.Equal(new[] { "Kérem töltse ki a mennyiség mezőt!" }, Dobozok(() => Mennyiseg("")));
@@ -105,6 +105,10 @@ namespace Tests
             Szkennel("5990000000035", "Kristálycukor 1 kg");
             Mennyiseg("4");
             Assert.Equal("1", Mezo("rogzitettTetelekErtekLabel").Text);
+            Mezo("vonalkodTextBox").Text = "123";
+            Assert.Equal(new[] { "Az azonosítás sikertelen" }, Dobozok(() => Billentyu(Mezo("vonalkodTextBox"), Keys.Enter), vart: 1));
+            Mennyiseg("4");
+            Assert.Equal("1", SQLiteDatabase.getInstance().ExecuteScalar("select count(*) from REND"));
         }
     }
 }
