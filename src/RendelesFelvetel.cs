@@ -288,7 +288,7 @@ namespace DaldaNex
             if (!Char.IsControl(e.KeyChar))
             {
                 // Only digits are accepted. Control keys such as Backspace still pass through.
-                e.Handled = !Char.IsDigit((String.Concat(e.KeyChar)).ToCharArray()[0]);
+                e.Handled = !Char.IsDigit(e.KeyChar);
             }
         }
 
