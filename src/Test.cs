@@ -62,8 +62,8 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
 
                 // The ID depends on the application data passed in, so changing "DaldaNex" yields
                 // a different ID.
-                byte[] temp = Test.GetDeviceID("DaldaNex");
-                MessageBox.Show("GetDeviceID=>"+BitConverter.ToString(temp));
+                byte[] deviceID = Test.GetDeviceID("DaldaNex");
+                MessageBox.Show("GetDeviceID=>"+BitConverter.ToString(deviceID));
 
             }
             catch (Exception ex)
@@ -129,7 +129,7 @@ byte[] deviceIDOuput, out uint pcbDeviceIDOutput);
              Test.GetAdaptersInfo(null, ref lun);
 
             //alloco spazio sufficiente per la lettura del mac address
-            byte[] pinfo = new byte[(uint)(UIntPtr)lun];
+            byte[] pinfo = new byte[lun];
 
             //ottengo le informazioni sull'adattatore di rete del dispositivo attraverso l'API.
             // e riutilizzo lun dato che è necessario per la chiamata all'API
